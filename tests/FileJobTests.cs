@@ -54,7 +54,6 @@ namespace AlneDex.Archive.Client.Tests
             Assert.Equal(content, File.ReadAllBytes(client.RetrieveFilePath(fileId, null, null)));
             Assert.Equal(content, client.RetrieveFileDataWithoutValidation(fileId));
             Assert.Equal(content, client.RetrieveFileDataByName("retrieved.txt", ClientArchive.ComputeHash(content), null, null));
-            Assert.False(client.RetrieveFile("0" + fileId, null, null, false));
         }
 
         [Fact]

@@ -1,13 +1,18 @@
 // Stand-in for the archive service, which this project does not have; not the real service.
 // It keeps files in one folder (the StoreFolder setting), a sub-folder per key location, each file
-// named by its id, and moves them through the URL or folder that the client hands it, with
-// System.Net.WebClient. Left out: the documents service and its database behind
-// documentsEndpointAddress, validateWithDB, owners and ownerTypes, which are taken as given.
+// named by its id, temp and async files in a further sub-folder per key, and moves them through the
+// URL or folder that the client hands it, with System.Net.WebClient. Its links are query strings
+// that a download page would read; no such page is here. Left out: the documents service and its
+// database behind documentsEndpointAddress, validateWithDB, owners and ownerTypes, which are taken
+// as given.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
 using System.Net;
+using System.Text;
 using AlneDex.Archive.Client;
 
 namespace AlneDex.Services.Archive
@@ -15,6 +20,11 @@ namespace AlneDex.Services.Archive
     public class ArchiveService : IArchiveService
     {
         private const string FileLocation = "File";
+        private const string TempLocation = "Temp";
+        private const string PublicLocation = "Public";
+        private const string AsyncLocation = "Async";
+        private const string Attachment = "attachment";
+        private const string Inline = "inline";
 
         private static readonly string storeFolder = ConfigurationManager.AppSettings["StoreFolder"];
 
@@ -23,6 +33,14 @@ namespace AlneDex.Services.Archive
             string folder = Path.Combine(storeFolder, keyLocation);
             Directory.CreateDirectory(folder);
             return Path.Combine(folder, fileId);
+        }
+
+        /// <summary>
+        /// Temp and async files are kept per key: usercode + companycode, or the document identifier.
+        /// </summary>
+        private static string Keyed(string keyLocation, string key)
+        {
+            return Path.Combine(keyLocation, key);
         }
 
         private static string FullPath(string keyLocation, string fileId)
@@ -80,6 +98,79 @@ namespace AlneDex.Services.Archive
             }
         }
 
+        /// <summary>
+        /// Delivers a temp or async file into a sub-folder of the URL named by its key, made here
+        /// when the URL is a folder of this machine.
+        /// </summary>
+        private static bool SendToKeyFolder(string keyLocation, string key, string fileId, string ftpUrl)
+        {
+            string url = ftpUrl + key + "/";
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || uri.IsFile)
+            {
+                Directory.CreateDirectory(uri != null ? uri.LocalPath : url);
+            }
+            return Send(Keyed(keyLocation, key), fileId, url + fileId);
+        }
+
+        private static string Query(params string[] namesAndValues)
+        {
+            StringBuilder query = new StringBuilder();
+            for (int i = 0; i < namesAndValues.Length; i += 2)
+            {
+                query.Append(i == 0 ? "" : "&").Append(namesAndValues[i]).Append('=').Append(Uri.EscapeDataString(namesAndValues[i + 1] ?? ""));
+            }
+            return query.ToString();
+        }
+
+        /// <summary>
+        /// The link parameters of a stored file: its store, id and download name; empty when it
+        /// isn't stored.
+        /// </summary>
+        private static string Link(string keyLocation, string fileId, string fileName, string disposition, params string[] more)
+        {
+            if (!File.Exists(PathOf(keyLocation, fileId)))
+            {
+                return string.Empty;
+            }
+            return Query(new[] { "location", keyLocation, "id", fileId, "name", fileName, "disposition", disposition }.Concat(more).ToArray());
+        }
+
+        /// <summary>
+        /// Keeps a zip of the listed stored files, each named FolderPath + OriginalName, under its
+        /// id in keyLocation; null when one of them isn't stored.
+        /// </summary>
+        private static string StoreZip(FileToZIPInfo[] fileList, string ZIPFileName, string keyLocation)
+        {
+            using (MemoryStream zip = new MemoryStream())
+            {
+                using (ZipArchive archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+                {
+                    foreach (FileToZIPInfo file in fileList)
+                    {
+                        byte[] data = Read(file.KeyLocation, file.FileHash);
+                        if (data == null)
+                        {
+                            return null;
+                        }
+                        using (Stream entry = archive.CreateEntry(file.FolderPath + file.OriginalName).Open())
+                        {
+                            entry.Write(data, 0, data.Length);
+                        }
+                    }
+                }
+                string zipId = ClientArchive.ComputeFileId(ZIPFileName, zip.ToArray());
+                File.WriteAllBytes(PathOf(keyLocation, zipId), zip.ToArray());
+                return zipId;
+            }
+        }
+
+        private static string ZipLink(FileToZIPInfo[] fileList, string ZIPFileName, string keyLocation)
+        {
+            string zipId = StoreZip(fileList, ZIPFileName, keyLocation);
+            return zipId == null ? string.Empty : Link(keyLocation, zipId, ZIPFileName, Attachment);
+        }
+
         public bool FileExists(string fileHashName, string keyLocation)
         {
             return File.Exists(PathOf(keyLocation, fileHashName));
@@ -87,12 +178,12 @@ namespace AlneDex.Services.Archive
 
         public bool TempFileExists(string fileHashName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return File.Exists(PathOf(Keyed(TempLocation, usercode + companycode), fileHashName));
         }
 
         public bool TempFileExistsByDocument(string fileHashName, string docUniqueIdentifier)
         {
-            throw new NotImplementedException();
+            return File.Exists(PathOf(Keyed(TempLocation, docUniqueIdentifier), fileHashName));
         }
 
         public bool AppendLogFile(string fileId, byte[] data)
@@ -127,17 +218,17 @@ namespace AlneDex.Services.Archive
 
         public bool StoreTempFile(string fileId, string ftpUrl, string usercode, string companycode, string documentsEndpointAddress, bool validateWithDB)
         {
-            throw new NotImplementedException();
+            return Fetch(ftpUrl + fileId, Keyed(TempLocation, usercode + companycode), fileId);
         }
 
         public bool StorePublicFile(string fileId, string ftpUrl, string documentsEndpointAddress, string usercode, bool validateWithDB)
         {
-            throw new NotImplementedException();
+            return Fetch(ftpUrl + fileId, PublicLocation, fileId);
         }
 
         public bool StorePublicFileSlim(string fileId, string documentsOrigin, string documentsEndpointAddress, string usercode, bool validateWithDB)
         {
-            throw new NotImplementedException();
+            return Fetch(documentsOrigin + fileId, PublicLocation, fileId);
         }
 
         public bool StoreBackup(string filename, string ftpUrl)
@@ -182,32 +273,32 @@ namespace AlneDex.Services.Archive
 
         public bool RetrieveTempFile(string fileHashName, string ftpUrl, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return SendToKeyFolder(TempLocation, usercode + companycode, fileHashName, ftpUrl);
         }
 
         public bool RetrieveTempFileByDocument(string fileHashName, string ftpUrl, string docUniqueIdentifier)
         {
-            throw new NotImplementedException();
+            return SendToKeyFolder(TempLocation, docUniqueIdentifier, fileHashName, ftpUrl);
         }
 
         public string RetrieveTempFilePath(string fileHashName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return FullPath(Keyed(TempLocation, usercode + companycode), fileHashName);
         }
 
         public bool RetrieveAsyncFile(string fileHashName, string ftpUrl, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return SendToKeyFolder(AsyncLocation, usercode + companycode, fileHashName, ftpUrl);
         }
 
         public bool RetrieveAsyncFileByDocument(string fileHashName, string ftpUrl, string docUniqueIdentifier)
         {
-            throw new NotImplementedException();
+            return SendToKeyFolder(AsyncLocation, docUniqueIdentifier, fileHashName, ftpUrl);
         }
 
         public bool RetrievePublicFile(string fileHashName, string ftpUrl)
         {
-            throw new NotImplementedException();
+            return Send(PublicLocation, fileHashName, ftpUrl + fileHashName);
         }
 
         public bool RetrieveBackupFile(string fileHashName, string ftpUrl)
@@ -222,7 +313,7 @@ namespace AlneDex.Services.Archive
 
         public string RetrievePublicFilePath(string fileHashName)
         {
-            throw new NotImplementedException();
+            return FullPath(PublicLocation, fileHashName);
         }
 
         public byte[] RetrieveFileData(string fileHashName, string documentsEndpointAddress, string[] owners, string[] ownerTypes)
@@ -257,77 +348,77 @@ namespace AlneDex.Services.Archive
 
         public string RetrieveFileURIParameters(string fileHashName, string fileName, string documentsEndpointAddress, string[] owners, string[] ownerTypes)
         {
-            throw new NotImplementedException();
+            return Link(FileLocation, fileHashName, fileName, Attachment);
         }
 
         public string ShowFileURIParameters(string fileHashName, string fileName, string documentsEndpointAddress, string[] owners, string[] ownerTypes)
         {
-            throw new NotImplementedException();
+            return Link(FileLocation, fileHashName, fileName, Inline);
         }
 
         public string RetrieveZIPFileURLParameters(FileToZIPInfo[] fileList, string ZIPFileName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return ZipLink(fileList, ZIPFileName, Keyed(TempLocation, usercode + companycode));
         }
 
         public string RetrieveZIPFileURLParametersByDocument(FileToZIPInfo[] fileList, string ZIPFileName, string docUniqueIdentifier)
         {
-            throw new NotImplementedException();
+            return ZipLink(fileList, ZIPFileName, Keyed(TempLocation, docUniqueIdentifier));
         }
 
         public string RetrieveZIPAsyncFileURLParametersByDocument(FileToZIPInfo[] fileList, string ZIPFileName, string docUniqueIdentifier)
         {
-            throw new NotImplementedException();
+            return ZipLink(fileList, ZIPFileName, Keyed(AsyncLocation, docUniqueIdentifier));
         }
 
         public string RetrieveZIPFileID(FileToZIPInfo[] fileList, string ZIPFileName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return StoreZip(fileList, ZIPFileName, Keyed(TempLocation, usercode + companycode));
         }
 
         public string RetrieveReportURLParameters(string reportPath, string reportLabel, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return Query("report", reportPath, "label", reportLabel, "user", usercode, "company", companycode);
         }
 
         public string RetrieveFileByNameURIParameters(string hashName, string fileName, string documentsEndpointAddress, string[] owners, string[] ownerTypes)
         {
-            throw new NotImplementedException();
+            return Link(FileLocation, ClientArchive.ComputeFileId(fileName, hashName), fileName, Attachment);
         }
 
         public byte[] RetrieveTempFileData(string fileHashName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return Read(Keyed(TempLocation, usercode + companycode), fileHashName);
         }
 
         public string RetrieveTempFileURIParameters(string fileHashName, string fileName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return Link(Keyed(TempLocation, usercode + companycode), fileHashName, fileName, Attachment);
         }
 
         public string ShowTempFileURIParameters(string fileHashName, string fileName, string usercode, string companycode)
         {
-            throw new NotImplementedException();
+            return Link(Keyed(TempLocation, usercode + companycode), fileHashName, fileName, Inline);
         }
 
         public bool RetrievePublicFileData(string fileHashName, string ftpUrl)
         {
-            throw new NotImplementedException();
+            return Send(PublicLocation, fileHashName, ftpUrl + fileHashName);
         }
 
         public string RetrievePublicFileURI(string fileHashName, string fileName)
         {
-            throw new NotImplementedException();
+            return Link(PublicLocation, fileHashName, fileName, Attachment);
         }
 
         public string RetrievePublicFileURICrop(string fileHashName, string fileName, string cropData)
         {
-            throw new NotImplementedException();
+            return Link(PublicLocation, fileHashName, fileName, Attachment, "crop", cropData);
         }
 
         public string ShowPublicFileURI(string fileHashName, string fileName)
         {
-            throw new NotImplementedException();
+            return Link(PublicLocation, fileHashName, fileName, Inline);
         }
 
         public string GetFileHash(string fileid, SignatureHelperHashType hashType)
@@ -412,7 +503,13 @@ namespace AlneDex.Services.Archive
 
         public bool DeleteAsyncFiles(string fileId, string path)
         {
-            throw new NotImplementedException();
+            string stored = PathOf(Keyed(AsyncLocation, path), fileId);
+            if (!File.Exists(stored))
+            {
+                return false;
+            }
+            File.Delete(stored);
+            return true;
         }
     }
 }
