@@ -12,6 +12,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using AlneDex.Archive.Client;
 
@@ -23,6 +24,12 @@ namespace AlneDex.Services.Archive
         private const string TempLocation = "Temp";
         private const string PublicLocation = "Public";
         private const string AsyncLocation = "Async";
+        private const string LogLocation = "Log";
+        private const string NIELocation = "NIE";
+        private const string AssemblyLocation = "Assembly";
+        private const string BackupLocation = "Backup";
+        private const string CorruptLocation = "Corrupt";
+        private const string RemovedLocation = "Removed";
         private const string Attachment = "attachment";
         private const string Inline = "inline";
 
@@ -96,6 +103,32 @@ namespace AlneDex.Services.Archive
             {
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Moves a stored file to another location, over any copy there; false when it isn't stored.
+        /// </summary>
+        private static bool Move(string keyLocation, string fileId, string newKeyLocation)
+        {
+            string source = PathOf(keyLocation, fileId);
+            if (!File.Exists(source))
+            {
+                return false;
+            }
+            string target = PathOf(newKeyLocation, fileId);
+            File.Delete(target);
+            File.Move(source, target);
+            return true;
+        }
+
+        private static string NotFound(string keyLocation, string fileIds)
+        {
+            return String.Format("Not found in {0}: {1}", keyLocation, fileIds);
+        }
+
+        private static string Hex(byte[] digest)
+        {
+            return BitConverter.ToString(digest).Replace("-", string.Empty);
         }
 
         /// <summary>
@@ -188,12 +221,16 @@ namespace AlneDex.Services.Archive
 
         public bool AppendLogFile(string fileId, byte[] data)
         {
-            throw new NotImplementedException();
+            using (FileStream log = new FileStream(PathOf(LogLocation, fileId), FileMode.Append))
+            {
+                log.Write(data, 0, data.Length);
+            }
+            return true;
         }
 
         public bool StoreLogFile(string fileId, string ftpUrl)
         {
-            throw new NotImplementedException();
+            return Fetch(ftpUrl + fileId, LogLocation, fileId);
         }
 
         public bool StoreFile(long fileObjectId, string fileId, string ftpUrl, string documentsEndpointAddress, bool validateWithDB)
@@ -208,12 +245,13 @@ namespace AlneDex.Services.Archive
 
         public bool StoreNIE(string NIEIdentifier, string ftpUrl)
         {
-            throw new NotImplementedException();
+            return Fetch(ftpUrl + NIEIdentifier, NIELocation, NIEIdentifier);
         }
 
         public bool StoreAssembly(string assemblyFullName, string ftpUrl)
         {
-            throw new NotImplementedException();
+            string assemblyFullNameHash = ClientArchive.ComputeHash(assemblyFullName);
+            return Fetch(ftpUrl + assemblyFullNameHash, AssemblyLocation, assemblyFullNameHash);
         }
 
         public bool StoreTempFile(string fileId, string ftpUrl, string usercode, string companycode, string documentsEndpointAddress, bool validateWithDB)
@@ -233,27 +271,43 @@ namespace AlneDex.Services.Archive
 
         public bool StoreBackup(string filename, string ftpUrl)
         {
-            throw new NotImplementedException();
+            return Fetch(ftpUrl + filename, BackupLocation, filename);
         }
 
         public bool StoreBackupCreateTimestamp(string filename, string table, string contentHash)
         {
-            throw new NotImplementedException();
+            byte[] backup = Read(BackupLocation, filename);
+            if (backup == null || ClientArchive.ComputeHash(backup) != contentHash)
+            {
+                return false;
+            }
+            File.WriteAllLines(PathOf(BackupLocation, filename + ".timestamp"), new[] { table, contentHash, DateTime.UtcNow.ToString("o") });
+            return true;
         }
 
         public bool CopyToLocation(out string errorMessage, long fileObjectId, string fileHashName, string keyLocation, string newKeyLocation, string documentsEndpointAddress, bool validateWithDB)
         {
-            throw new NotImplementedException();
+            string source = PathOf(keyLocation, fileHashName);
+            bool found = File.Exists(source);
+            if (found)
+            {
+                File.Copy(source, PathOf(newKeyLocation, fileHashName), true);
+            }
+            errorMessage = found ? string.Empty : NotFound(keyLocation, fileHashName);
+            return found;
         }
 
         public bool MoveCorruptFile(out string errorMessage, string fileHashName)
         {
-            throw new NotImplementedException();
+            bool found = Move(FileLocation, fileHashName, CorruptLocation);
+            errorMessage = found ? string.Empty : NotFound(FileLocation, fileHashName);
+            return found;
         }
 
         public bool StoreXMLData(string fileId, string keyLocation, string xmlData)
         {
-            throw new NotImplementedException();
+            File.WriteAllText(PathOf(keyLocation, fileId), xmlData, new UTF8Encoding(false));
+            return true;
         }
 
         public bool RetrieveFile(string fileHashName, string ftpUrl, string documentsEndpointAddress, string[] owners, string[] ownerTypes)
@@ -333,12 +387,12 @@ namespace AlneDex.Services.Archive
 
         public bool RetrieveNIEData(string NIEIdentifier, string ftpUrl)
         {
-            throw new NotImplementedException();
+            return Send(NIELocation, NIEIdentifier, ftpUrl + NIEIdentifier);
         }
 
         public byte[] RetrieveAssemblyData(string assemblyFullName)
         {
-            throw new NotImplementedException();
+            return Read(AssemblyLocation, ClientArchive.ComputeHash(assemblyFullName));
         }
 
         public byte[] RetrieveFileDataByName(string fileName, string fileHash, string documentsEndpointAddress, string[] owners, string[] ownerTypes)
@@ -423,12 +477,13 @@ namespace AlneDex.Services.Archive
 
         public string GetFileHash(string fileid, SignatureHelperHashType hashType)
         {
-            throw new NotImplementedException();
+            return GetFilesHash(fileid, FileLocation, hashType);
         }
 
         public string GetFilesHash(string fileid, string keyLocation, SignatureHelperHashType hashType)
         {
-            throw new NotImplementedException();
+            byte[] data = Read(keyLocation, fileid);
+            return data == null ? null : Hex(HashAlgorithm.Create(hashType.ToString()).ComputeHash(data));
         }
 
         public SignerThreadData CalculatePDFHash(string fileid, string signatureName, string keyLocation, string xmlChain, string signerThreadId)
@@ -498,7 +553,10 @@ namespace AlneDex.Services.Archive
 
         public bool MarkFilesForRemoval(out string errorMessage, string[] fileIds, bool publicFiles)
         {
-            throw new NotImplementedException();
+            string keyLocation = publicFiles ? PublicLocation : FileLocation;
+            string[] missing = fileIds.Where(fileId => !Move(keyLocation, fileId, RemovedLocation)).ToArray();
+            errorMessage = missing.Length == 0 ? string.Empty : NotFound(keyLocation, String.Join(", ", missing));
+            return missing.Length == 0;
         }
 
         public bool DeleteAsyncFiles(string fileId, string path)
