@@ -4,7 +4,8 @@
 // URL or folder that the client hands it, with System.Net.WebClient. Its links are query strings
 // that a download page would read; no such page is here. Left out: the documents service and its
 // database behind documentsEndpointAddress, validateWithDB, owners and ownerTypes, which are taken
-// as given.
+// as given, and the members that ClientArchive never calls, which throw NotImplementedException.
+// Signing and encryption are in ArchiveService.Signing.cs.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -18,7 +19,7 @@ using AlneDex.Archive.Client;
 
 namespace AlneDex.Services.Archive
 {
-    public class ArchiveService : IArchiveService
+    public partial class ArchiveService : IArchiveService
     {
         private const string FileLocation = "File";
         private const string TempLocation = "Temp";
@@ -121,6 +122,16 @@ namespace AlneDex.Services.Archive
             return true;
         }
 
+        /// <summary>
+        /// Stores data that this service made under the id that ClientArchive would give it.
+        /// </summary>
+        private static string StoreCopy(string keyLocation, string fileName, byte[] data)
+        {
+            string fileId = ClientArchive.ComputeFileId(fileName, data);
+            File.WriteAllBytes(PathOf(keyLocation, fileId), data);
+            return fileId;
+        }
+
         private static string NotFound(string keyLocation, string fileIds)
         {
             return String.Format("Not found in {0}: {1}", keyLocation, fileIds);
@@ -192,9 +203,7 @@ namespace AlneDex.Services.Archive
                         }
                     }
                 }
-                string zipId = ClientArchive.ComputeFileId(ZIPFileName, zip.ToArray());
-                File.WriteAllBytes(PathOf(keyLocation, zipId), zip.ToArray());
-                return zipId;
+                return StoreCopy(keyLocation, ZIPFileName, zip.ToArray());
             }
         }
 
@@ -484,71 +493,6 @@ namespace AlneDex.Services.Archive
         {
             byte[] data = Read(keyLocation, fileid);
             return data == null ? null : Hex(HashAlgorithm.Create(hashType.ToString()).ComputeHash(data));
-        }
-
-        public SignerThreadData CalculatePDFHash(string fileid, string signatureName, string keyLocation, string xmlChain, string signerThreadId)
-        {
-            throw new NotImplementedException();
-        }
-
-        public SignerThreadData GetPDFHash(string fileId, string signerThreadId)
-        {
-            throw new NotImplementedException();
-        }
-
-        public SignerThreadData SignPDF(string filename, string signerThreadId, string cmsXml, string hash, string originalFileId)
-        {
-            throw new NotImplementedException();
-        }
-
-        public string GetPDFSignatureName(string fileHashName, string signerThreadId)
-        {
-            throw new NotImplementedException();
-        }
-
-        public PDFSignatureResult InteranlSignPDF(string fileHashName, string filename, string keylocation, string signatureName, string tsaURL, string username, string password)
-        {
-            throw new NotImplementedException();
-        }
-
-        public string EncryptFile(string fileId, string filename, string procedureRequestUID, string userCode, string companyCode, string buyerPPI, string supplierPPI, string replyUID, string replyClassName)
-        {
-            throw new NotImplementedException();
-        }
-
-        public Dictionary<string, string> EncryptFiles(Dictionary<string, string> fileInfos, string procedureRequestUID, string userCode, string companyCode, string buyerPPI, string supplierPPI, string replyUID, string replyClassName)
-        {
-            throw new NotImplementedException();
-        }
-
-        public string RSAEncryptFile(string fileId, string filename, string procedureRequestUID, string userCode, string companyCode, string buyerPPI, string supplierPPI, string replyUID, string replyClassName)
-        {
-            throw new NotImplementedException();
-        }
-
-        public string DecryptFile(string fileId, string filename, string procedureRequestUID, string userCode, string companyCode, string buyerPPI)
-        {
-            throw new NotImplementedException();
-        }
-
-        public string RSADecryptFile(string fileId, string filename, string procedureRequestUID, string userCode, string companyCode, string buyerPPI)
-        {
-            throw new NotImplementedException();
-        }
-
-        public SignatureDetail GetSignatureDetail(long signatureId, string endpointURL, bool revalidate)
-        {
-            throw new NotImplementedException();
-        }
-
-        public SignatureDetail GetSignatureDetailForCommunity(long signatureId, string endpointURL, bool revalidate)
-        {
-            throw new NotImplementedException();
-        }
-
-        public SignatureDetail ValidateSignature(string docName, string docFileId, string docFileStorage, bool isPDFSignature, string signatureHash, bool docHasEmbeddedSignature, string docFileHash, string sigName, string sigFileId, string sigStorage, byte[] sigOCSPRequest, string sigOCSPAddress)
-        {
-            throw new NotImplementedException();
         }
 
         public bool MarkFilesForRemoval(out string errorMessage, string[] fileIds, bool publicFiles)
