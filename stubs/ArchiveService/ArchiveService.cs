@@ -7,7 +7,6 @@
 // as given, and the members that ClientArchive never calls, which throw NotImplementedException.
 // Signing and encryption are in ArchiveService.Signing.cs.
 using System;
-using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.IO.Compression;
