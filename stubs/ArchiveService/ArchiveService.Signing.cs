@@ -41,6 +41,7 @@ namespace AlneDex.Services.Archive
             {
                 return null;
             }
+            byte[] digest = SHA256.Create().ComputeHash(data);
             SignerThreadData thread = new SignerThreadData
             {
                 SignerThreadk__BackingField = String.IsNullOrEmpty(signerThreadId) ? Guid.NewGuid().ToString() : signerThreadId,
@@ -48,8 +49,8 @@ namespace AlneDex.Services.Archive
                 KeyLocationk__BackingField = keyLocation,
                 SignatureNamek__BackingField = signatureName,
                 XmlChaink__BackingField = xmlChain,
-                Hashk__BackingField = Sha256(data),
-                PDFHashk__BackingField = Convert.ToBase64String(SHA256.Create().ComputeHash(data)),
+                Hashk__BackingField = Hex(digest),
+                PDFHashk__BackingField = Convert.ToBase64String(digest),
                 IsPDFSignaturek__BackingField = true,
                 EndRangek__BackingField = data.Length,
             };
@@ -137,12 +138,13 @@ namespace AlneDex.Services.Archive
             {
                 byte[] document = Read(docFileStorage, docFileId);
                 bool signed = docHasEmbeddedSignature ? document != null : Read(sigStorage, sigFileId) != null;
-                bool modified = document == null || !String.Equals(Sha256(document), docFileHash, StringComparison.OrdinalIgnoreCase);
+                string documentHash = document == null ? null : Sha256(document);
+                bool modified = document == null || !String.Equals(documentHash, docFileHash, StringComparison.OrdinalIgnoreCase);
                 return new SignatureDetail
                 {
                     SignatureUniqueIdentifier = signatureId.ToString(),
                     DocumentName = docName,
-                    DocumentHash = document == null ? null : Sha256(document),
+                    DocumentHash = documentHash,
                     DocumentHashSha1 = document == null ? null : Sha1(document),
                     DocumentModified = modified,
                     SignatureData = sigName,
