@@ -630,9 +630,13 @@ namespace AlneDex.Archive.Client
                     binaryBytes = new byte[fIn.Length];
 
                     FileStream outstream = fIn.OpenRead();
-                    // A single Read may return fewer bytes than asked; the result is not checked,
-                    // so the tail of the array may stay zero.
-                    outstream.Read(binaryBytes, 0, Convert.ToInt32(fIn.Length));
+                    // A single Read may return fewer bytes than asked, so reading goes on until the
+                    // array is full.
+                    int offset = 0, read;
+                    while (offset < binaryBytes.Length && (read = outstream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
+                    {
+                        offset += read;
+                    }
                     outstream.Close();
                 }
             }
@@ -927,14 +931,18 @@ namespace AlneDex.Archive.Client
             if (ok)
             {
                 FileInfo fIn = new FileInfo(repository + fileHashName);
-                // Same rules as RetrieveNIEData: null for a missing or too-large file, and a
-                // single unchecked read.
+                // Same rules as RetrieveNIEData: null for a missing or too-large file, and the
+                // array read until full.
                 if (fIn != null && fIn.Exists && fIn.Length <= Int32.MaxValue)
                 {
                     binaryBytes = new byte[fIn.Length];
 
                     FileStream outstream = fIn.OpenRead();
-                    outstream.Read(binaryBytes, 0, Convert.ToInt32(fIn.Length));
+                    int offset = 0, read;
+                    while (offset < binaryBytes.Length && (read = outstream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
+                    {
+                        offset += read;
+                    }
                     outstream.Close();
                 }
             }
