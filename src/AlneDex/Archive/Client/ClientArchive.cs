@@ -103,8 +103,8 @@ namespace AlneDex.Archive.Client
             // Text is stored as UTF-8 without a byte order mark, so the id depends on that exact
             // byte sequence.
             UTF8Encoding encoding = new UTF8Encoding();
-            byte[] m_bytes = encoding.GetBytes(fileContent);
-            return StoreFileFromByteArr(fileName, m_bytes);
+            byte[] bytes = encoding.GetBytes(fileContent);
+            return StoreFileFromByteArr(fileName, bytes);
         }
 
         public bool FileExists(string fileId, string keyLocation = "File")
@@ -192,13 +192,13 @@ namespace AlneDex.Archive.Client
             bool ok = false;
 
             UTF8Encoding encoding = new UTF8Encoding();
-            byte[] m_bytes = encoding.GetBytes(content);
+            byte[] bytes = encoding.GetBytes(content);
             // An existing non-empty staged file is kept as is, so new content with the same
             // identifier is not written over it.
             if (!FileExistsFromPath(magicBucket + NIEIdentifier))
             {
                 FileStream fs = File.Create(magicBucket + NIEIdentifier);
-                fs.Write(m_bytes, 0, m_bytes.Length);
+                fs.Write(bytes, 0, bytes.Length);
                 fs.Close();
             }
             using (ArchiveServiceClient client = new ArchiveServiceClient())
@@ -629,15 +629,15 @@ namespace AlneDex.Archive.Client
                 {
                     binaryBytes = new byte[fIn.Length];
 
-                    FileStream outstream = fIn.OpenRead();
+                    FileStream inputStream = fIn.OpenRead();
                     // A single Read may return fewer bytes than asked, so reading goes on until the
                     // array is full.
                     int offset = 0, read;
-                    while (offset < binaryBytes.Length && (read = outstream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
+                    while (offset < binaryBytes.Length && (read = inputStream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
                     {
                         offset += read;
                     }
-                    outstream.Close();
+                    inputStream.Close();
                 }
             }
             return binaryBytes;
@@ -937,13 +937,13 @@ namespace AlneDex.Archive.Client
                 {
                     binaryBytes = new byte[fIn.Length];
 
-                    FileStream outstream = fIn.OpenRead();
+                    FileStream inputStream = fIn.OpenRead();
                     int offset = 0, read;
-                    while (offset < binaryBytes.Length && (read = outstream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
+                    while (offset < binaryBytes.Length && (read = inputStream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
                     {
                         offset += read;
                     }
-                    outstream.Close();
+                    inputStream.Close();
                 }
             }
             return binaryBytes;
