@@ -49,7 +49,7 @@ namespace AlneDex.Archive.Client
             {
                 byte[] buffer = new byte[65000];
                 int read;
-                while ((read = inputStream.Read(buffer, 0, 65000)) > 0)
+                while ((read = inputStream.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     outputStream.Write(buffer, 0, read);
                 }
@@ -225,7 +225,6 @@ namespace AlneDex.Archive.Client
             string fileId = string.Empty;
 
             bool ok = false;
-            UTF8Encoding encoding = new UTF8Encoding();
             if (!FileExistsFromPath(magicBucket + NIEIdentifier))
             {
                 FileStream fs = File.Create(magicBucket + NIEIdentifier);
