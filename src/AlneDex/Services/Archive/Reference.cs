@@ -527,7 +527,7 @@ namespace AlneDex.Services.Archive {
                 return this.CertificateValidityField;
             }
             set {
-                if ((object.ReferenceEquals(this.CertificateValidityField, value) != true)) {
+                if ((this.CertificateValidityField.Equals(value) != true)) {
                     this.CertificateValidityField = value;
                 }
             }
@@ -659,7 +659,7 @@ namespace AlneDex.Services.Archive {
                 return this.SignatureTypeField;
             }
             set {
-                if ((object.ReferenceEquals(this.SignatureTypeField, value) != true)) {
+                if ((this.SignatureTypeField.Equals(value) != true)) {
                     this.SignatureTypeField = value;
                 }
             }
@@ -683,7 +683,7 @@ namespace AlneDex.Services.Archive {
                 return this.SignatureValidationField;
             }
             set {
-                if ((object.ReferenceEquals(this.SignatureValidationField, value) != true)) {
+                if ((this.SignatureValidationField.Equals(value) != true)) {
                     this.SignatureValidationField = value;
                 }
             }
