@@ -6,11 +6,11 @@ using Xunit;
 namespace AlneDex.Archive.Client.Tests
 {
     [Collection("archive")]
-    public class FileJobTests
+    public class FileTests
     {
         private readonly ArchiveFixture archive;
 
-        public FileJobTests(ArchiveFixture archive)
+        public FileTests(ArchiveFixture archive)
         {
             this.archive = archive;
         }

@@ -9,11 +9,11 @@ using Xunit;
 namespace AlneDex.Archive.Client.Tests
 {
     [Collection("archive")]
-    public class StoreJobTests
+    public class StoreTests
     {
         private readonly ArchiveFixture archive;
 
-        public StoreJobTests(ArchiveFixture archive)
+        public StoreTests(ArchiveFixture archive)
         {
             this.archive = archive;
         }

@@ -9,11 +9,11 @@ using Xunit;
 namespace AlneDex.Archive.Client.Tests
 {
     [Collection("archive")]
-    public class LinkJobTests
+    public class LinkTests
     {
         private readonly ArchiveFixture archive;
 
-        public LinkJobTests(ArchiveFixture archive)
+        public LinkTests(ArchiveFixture archive)
         {
             this.archive = archive;
         }

@@ -8,7 +8,7 @@ using Xunit;
 namespace AlneDex.Archive.Client.Tests
 {
     [Collection("archive")]
-    public class SignatureJobTests
+    public class SignatureTests
     {
         [Fact]
         public void CallerSignsThroughAKeptSignerThread()
