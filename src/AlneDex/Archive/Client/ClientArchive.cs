@@ -264,7 +264,7 @@ namespace AlneDex.Archive.Client
                 // The slim path is used only when slim upload is configured and the caller says it
                 // is the dispatcher; the service then reads straight from the bucket, so no local
                 // move happens.
-                if (documentSlimUploadActive && fromArchiveDispatcher != false)
+                if (documentSlimUploadActive && fromArchiveDispatcher)
                 {
                     ok = client.StoreFileSlim(fileObjectId, fileId, magicBucket, documentsEndpointURL, validateWithDB);
                 }
@@ -377,7 +377,7 @@ namespace AlneDex.Archive.Client
             {
                 // Same slim switch as StoreFile: only for dispatcher calls with slim upload
                 // active, and then nothing moves locally.
-                if (documentSlimUploadActive && fromArchiveDispatcher != false)
+                if (documentSlimUploadActive && fromArchiveDispatcher)
                 {
                     ok = client.StorePublicFileSlim(fileId, magicBucket, documentsEndpointURL, usercode, validateWithDB);
                 }
@@ -560,7 +560,7 @@ namespace AlneDex.Archive.Client
             {
                 // The slim path asks the service to write into the repository folder directly
                 // instead of going through the download URL.
-                if (documentSlimUploadActive && fromRetrieveFileController != false)
+                if (documentSlimUploadActive && fromRetrieveFileController)
                 {
                     ok = client.RetrieveFileSlim(fileHashName, repository, documentsEndpointURL, owners, ownerTypes);
                 }
@@ -624,7 +624,7 @@ namespace AlneDex.Archive.Client
                 FileInfo fIn = new FileInfo(repository + NIEIdentifier);
                 // Files longer than Int32.MaxValue bytes cannot fit in one array and give null, as
                 // does a missing file.
-                if (fIn != null && fIn.Exists && fIn.Length <= Int32.MaxValue)
+                if (fIn.Exists && fIn.Length <= Int32.MaxValue)
                 {
                     binaryBytes = new byte[fIn.Length];
 
@@ -932,7 +932,7 @@ namespace AlneDex.Archive.Client
                 FileInfo fIn = new FileInfo(repository + fileHashName);
                 // Same rules as RetrieveNIEData: null for a missing or too-large file, and the
                 // array read until full.
-                if (fIn != null && fIn.Exists && fIn.Length <= Int32.MaxValue)
+                if (fIn.Exists && fIn.Length <= Int32.MaxValue)
                 {
                     binaryBytes = new byte[fIn.Length];
 
