@@ -986,7 +986,7 @@ namespace AlneDex.Archive.Client
 
         public Services.Archive.SignerThreadData CalculatePDFHash(string fileid, string signatureName, string keyLocation, string xmlChain, string signerThreadId)
         {
-            Services.Archive.SignerThreadData result = new Services.Archive.SignerThreadData();
+            Services.Archive.SignerThreadData result = null;
 
             using (ArchiveServiceClient client = new ArchiveServiceClient())
             {
@@ -998,7 +998,7 @@ namespace AlneDex.Archive.Client
 
         public Services.Archive.SignerThreadData GetPDFHash(string fileId, string signerThreadId)
         {
-            Services.Archive.SignerThreadData result = new Services.Archive.SignerThreadData();
+            Services.Archive.SignerThreadData result = null;
 
             using (ArchiveServiceClient client = new ArchiveServiceClient())
             {
@@ -1046,7 +1046,7 @@ namespace AlneDex.Archive.Client
 
         public Services.Archive.SignatureDetail GetSignatureDetail(long signatureId, bool revalidate)
         {
-            Services.Archive.SignatureDetail result = new Services.Archive.SignatureDetail();
+            Services.Archive.SignatureDetail result = null;
 
             using (ArchiveServiceClient client = new ArchiveServiceClient())
             {
@@ -1058,7 +1058,7 @@ namespace AlneDex.Archive.Client
 
         public Services.Archive.SignatureDetail GetSignatureDetailForCommunity(long signatureId, bool revalidate)
         {
-            Services.Archive.SignatureDetail result = new Services.Archive.SignatureDetail();
+            Services.Archive.SignatureDetail result = null;
 
             using (ArchiveServiceClient client = new ArchiveServiceClient())
             {
@@ -1101,7 +1101,7 @@ namespace AlneDex.Archive.Client
         public Dictionary<string, string> EncryptFiles(Dictionary<string, string> fileInfos, string procedureRequestUID,
                                     string userCode, string companyCode, string buyerPPI, string supplierPPI, string replyUID, string replyClassName)
         {
-            Dictionary<string, string> result = new Dictionary<string, string>();
+            Dictionary<string, string> result = null;
 
             using (ArchiveServiceClient client = new ArchiveServiceClient())
             {
