@@ -626,17 +626,8 @@ namespace AlneDex.Archive.Client
                 // does a missing file.
                 if (fIn.Exists && fIn.Length <= Int32.MaxValue)
                 {
-                    binaryBytes = new byte[fIn.Length];
-
-                    FileStream inputStream = fIn.OpenRead();
-                    // A single Read may return fewer bytes than asked, so reading goes on until the
-                    // array is full.
-                    int offset = 0, read;
-                    while (offset < binaryBytes.Length && (read = inputStream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
-                    {
-                        offset += read;
-                    }
-                    inputStream.Close();
+                    // File.ReadAllBytes reads until the whole file is in the array.
+                    binaryBytes = File.ReadAllBytes(fIn.FullName);
                 }
             }
             return binaryBytes;
@@ -930,19 +921,11 @@ namespace AlneDex.Archive.Client
             if (ok)
             {
                 FileInfo fIn = new FileInfo(repository + fileHashName);
-                // Same rules as RetrieveNIEData: null for a missing or too-large file, and the
-                // array read until full.
+                // Same rules as RetrieveNIEData: null for a missing or too-large file, else the
+                // whole file.
                 if (fIn.Exists && fIn.Length <= Int32.MaxValue)
                 {
-                    binaryBytes = new byte[fIn.Length];
-
-                    FileStream inputStream = fIn.OpenRead();
-                    int offset = 0, read;
-                    while (offset < binaryBytes.Length && (read = inputStream.Read(binaryBytes, offset, binaryBytes.Length - offset)) > 0)
-                    {
-                        offset += read;
-                    }
-                    inputStream.Close();
+                    binaryBytes = File.ReadAllBytes(fIn.FullName);
                 }
             }
             return binaryBytes;
