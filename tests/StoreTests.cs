@@ -18,11 +18,6 @@ namespace AlneDex.Archive.Client.Tests
             this.archive = archive;
         }
 
-        private static string Md5(string text)
-        {
-            return ClientArchive.ComputeHash(Encoding.UTF8.GetBytes(text));
-        }
-
         [Fact]
         public void LogsAreAppendedAndStoredFromTheBucket()
         {
@@ -30,12 +25,12 @@ namespace AlneDex.Archive.Client.Tests
 
             Assert.True(client.AppendLogFile("append.log", Encoding.UTF8.GetBytes("first ")));
             Assert.True(client.AppendLogFile("append.log", Encoding.UTF8.GetBytes("second")));
-            Assert.Equal(Md5("first second"), client.GetFileHash("append.log", "Log", SignatureHelperHashType.MD5));
+            Assert.Equal(ClientArchive.ComputeHash("first second"), client.GetFileHash("append.log", "Log", SignatureHelperHashType.MD5));
 
             File.WriteAllText(archive.Bucket + "staged.log", "a staged log");
             Assert.True(client.StoreLogFile("staged.log"));
             Assert.False(File.Exists(archive.Bucket + "staged.log"));
-            Assert.Equal(Md5("a staged log"), client.GetFileHash("staged.log", "Log", SignatureHelperHashType.MD5));
+            Assert.Equal(ClientArchive.ComputeHash("a staged log"), client.GetFileHash("staged.log", "Log", SignatureHelperHashType.MD5));
         }
 
         [Fact]
@@ -68,7 +63,7 @@ namespace AlneDex.Archive.Client.Tests
         {
             ClientArchive client = new ClientArchive();
             string name = "Plugin, Version=1.0.0.0, Culture=neutral, PublicKeyToken=null";
-            File.WriteAllBytes(archive.Bucket + Md5(name), new byte[] { 77, 90 });
+            File.WriteAllBytes(archive.Bucket + ClientArchive.ComputeHash(name), new byte[] { 77, 90 });
 
             Assert.True(client.StoreAssembly(name));
             Assert.Equal(new byte[] { 77, 90 }, client.RetrieveAssembly(name));
@@ -81,8 +76,8 @@ namespace AlneDex.Archive.Client.Tests
             File.WriteAllText(archive.Bucket + "backup.bak", "backup rows");
 
             Assert.True(client.StoreBackup("backup.bak"));
-            Assert.True(client.StoreBackupCreateTimestamp("backup.bak", "Orders", Md5("backup rows")));
-            ArchiveClientException refusal = Assert.Throws<ArchiveClientException>(() => client.StoreBackupCreateTimestamp("backup.bak", "Orders", Md5("other rows")));
+            Assert.True(client.StoreBackupCreateTimestamp("backup.bak", "Orders", ClientArchive.ComputeHash("backup rows")));
+            ArchiveClientException refusal = Assert.Throws<ArchiveClientException>(() => client.StoreBackupCreateTimestamp("backup.bak", "Orders", ClientArchive.ComputeHash("other rows")));
             Assert.Equal("Archive exception. Unable to StoreBackupCreateTimestamp file \"backup.bak\" on location BACKUP.", refusal.Message);
         }
 
@@ -92,7 +87,7 @@ namespace AlneDex.Archive.Client.Tests
             ClientArchive client = new ClientArchive();
 
             Assert.True(client.StoreXmlData("data.xml", "Public", "<name>José</name>"));
-            Assert.Equal(Md5("<name>José</name>"), client.GetFileHash("data.xml", "Public", SignatureHelperHashType.MD5));
+            Assert.Equal(ClientArchive.ComputeHash("<name>José</name>"), client.GetFileHash("data.xml", "Public", SignatureHelperHashType.MD5));
         }
 
         [Fact]
